@@ -12,6 +12,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
+using Panthea;
 using UnityEngine;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;

@@ -8,7 +8,6 @@
  */
 using System;
 using DG.Tweening;
-using Fungus;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
