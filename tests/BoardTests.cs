@@ -58,7 +58,9 @@ public class BoardTests
 
         Game.Play("wait 2");
         while (Raws.GetNullGrid() != null) Place(TasteType.Sour, 4);
+        var front = Queue[0].tasteItem;
         Assert.Contains("原料格子满啦，先合成或者拿去调酒吧！", Game.Play("click " + QueueSlot(0), "wait 2"));
+        Assert.Equal((29, front), (GameFacade.playerDataMgr.PlayerInvertoryData.CockTailRawCount, Queue[0].tasteItem));
 
         GameFacade.playerDataMgr.PlayerInvertoryData.CockTailRawCount = 0;
         Assert.Contains("材料不足！", Game.Play("click " + QueueSlot(0), "wait 2"));
@@ -104,7 +106,10 @@ public class BoardTests
         Assert.Equal(merged, At(2));
         Assert.Equal(Raws.GetAllGrid()[2].thisGO.transform, merged.thisGO.transform.parent);
 
-        foreach (var slot in new[] { 1, 2, 3 }) Drag(slot, "Shaker");
+        Drag(1, "Shaker");
+        Drag(2, "Shaker/2");
+        Drag(3, "Shaker/0/RawItem(Clone)");
+        Assert.Equal(new RawItem[] { null, null, null }, new[] { At(1), At(2), At(3) });
         Assert.All(Raws.GetShakerList(), slot => Assert.NotNull(slot.RawItem));
         Assert.Contains("cannot be dragged", Game.Play($"drag {Board}Shaker/0/RawItem(Clone) {Board}Grid/5"));
 

@@ -101,6 +101,8 @@ namespace HotFix_Project.Development
              case "Raw":
                 {
                     GameLogger.Log("当前检测到物品为Raw");
+                    // An ingredient already in the shaker counts as a drop on the shaker.
+                    if (endDragGo.transform.parent.parent == shakerGridParent) goto case "Shaker";
                     index = int.Parse(originalParent.name);
                     // An ingredient's parent is its slot, so the target index comes from the
                     // parent's name.
@@ -182,6 +184,8 @@ namespace HotFix_Project.Development
             for (var i = 0; i < count; i++)
             {
                 var grid = GameObject.Instantiate(this.grid, girdParent);
+                // The "Shaker" tag sends ingredients dropped on an empty slot to the shaker case.
+                grid.tag = "Shaker";
                 grid.name = i.ToString();
                 shakerGridList.Add(new GridItem()
                 {
@@ -522,8 +526,13 @@ namespace HotFix_Project.Development
             // Set for the whole coroutine and cleared at the end, including when there is no
             // stock.
             onPushing = true;
-            // Each taste taken spends one CockTailRawCount.
-            if (GameFacade.playerDataMgr.PlayerInvertoryData.CockTailRawCount>0)
+            // Each taste taken spends one CockTailRawCount; a full ingredient grid refuses the
+            // taste before any is spent.
+            if (GameFacade.playerDataMgr.PlayerInvertoryData.CockTailRawCount>0 && GetNullGrid() == null)
+            {
+                GameFacade.uiMgr.Tips(I18N.GetStr("tips_GridFull"));
+            }
+            else if (GameFacade.playerDataMgr.PlayerInvertoryData.CockTailRawCount>0)
             {
                 GameFacade.playerDataMgr.PlayerInvertoryData.CockTailRawCount  -= 1;
                 // 第一次打印
