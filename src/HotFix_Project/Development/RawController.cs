@@ -571,10 +571,9 @@ namespace HotFix_Project.Development
                                 && tasteGrid.tasteItem.TasteType == tasteGridList[tasteGrid.index + 1].tasteItem.TasteType)
                             {
                                 hasLevelUp = true;
-                                var data = tasteGridList[tasteGrid.index].tasteItem;
                                 // The left item keeps its position and gains one quality; the
                                 // right one slides onto it.
-                                data.Quality++;
+                                tasteGridList[tasteGrid.index].tasteItem.Quality++;
                                 GameLogger.Log(tasteItem.indexData + "品质提升：" + tasteGridList[tasteItem.indexData].tasteItem.Quality);
                                 // 需要消除的原料移动进行动画
                                 tasteGridList[tasteGrid.index+1].tasteItem.thisGO.transform.DOMove(tasteGridList[tasteGrid.index].tasteItem.thisGO.transform.position,0.2f);
@@ -620,12 +619,11 @@ namespace HotFix_Project.Development
         /// </summary>
         TasteType GetRandomRawType()
         {
-            var num = System.Enum.GetValues(typeof(TasteType));
+            var tasteTypes = Enum.GetValues(typeof(TasteType));
             // The int Random.Range excludes its upper bound, so this picks positions 1 to Length-1
             // and never position 0. For example, with 5 values only positions 1 to 4 can be
             // picked.
-            var rawType = (TasteType)num.GetValue(UnityEngine.Random.Range(1, num.Length));
-            return rawType;
+            return (TasteType)tasteTypes.GetValue(UnityEngine.Random.Range(1, tasteTypes.Length));
         }
 
         #endregion
